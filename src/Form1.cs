@@ -68,6 +68,7 @@ namespace MediaPlayer
                     Information information = new Information();
                     information.m_pSkinPPObj = MediaPlayer.Form1.m_pSkinPPObj;
                     information.ShowDialog();
+                    information.Dispose();
                 }
                 else
                 {

@@ -51,6 +51,7 @@ namespace MediaPlayer.Tests
 				Command(form, 0x1f5);
 				Application.Idle -= close;
 				Assert.Same(Form1.m_pSkinPPObj, shown.m_pSkinPPObj);
+				Assert.True(shown.IsDisposed);
 				Assert.True(form.Visible);
 			}
 		}
