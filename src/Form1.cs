@@ -54,7 +54,7 @@ namespace MediaPlayer
 		{
             // Only message 0x724 is treated as a skin menu command; every other message goes
             // straight to the default handler unchanged.
-            if (m.Msg != 0x724)
+            if (m.Msg != SM_LBUTTONUP)
             {
                 base.DefWndProc(ref m);
             }
