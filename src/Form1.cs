@@ -44,10 +44,9 @@ namespace MediaPlayer
 
 		private void Form1_Load(object sender, EventArgs e)
 		{
-			IntPtr handle = base.Handle;
 			// The window handle exists only once the form loads, so it is registered with the skin
 			// here and not in the constructor.
-			MediaPlayer.Form1.m_pSkinPPObj.SetFreeWindowResID(handle.ToInt32(), 0x7d2);
+			MediaPlayer.Form1.m_pSkinPPObj.SetFreeWindowResID(base.Handle.ToInt32(), 0x7d2);
 		}
 
 		protected override void DefWndProc(ref Message m)
@@ -72,20 +71,16 @@ namespace MediaPlayer
                 }
                 else
                 {
-                    lParam = m.LParam;
                     if (lParam.ToInt32() == 0x1f6)
                     {
-                        IntPtr ptr = base.Handle;
                         // A show-window command of 2 minimizes the window rather than hiding it,
                         // so it stays reachable from the taskbar.
-                        Module1.ShowWindow(ptr.ToInt32(), 2);
+                        Module1.ShowWindow(base.Handle.ToInt32(), 2);
                     }
                     else
                     {
-                        lParam = m.LParam;
                         if (lParam.ToInt32() != 0x1f7)
                         {
-                            lParam = m.LParam;
                             if (lParam.ToInt32() == 0x1f8)
                             {
                                 base.Close();
