@@ -99,7 +99,7 @@ namespace MediaPlayer
 			this.SuspendLayout();
 			this.AutoScaleDimensions = new SizeF(6f, 12f);
 			this.AutoScaleMode = AutoScaleMode.Font;
-			this.ClientSize = new Size(480, 0x148);
+			this.ClientSize = new Size(480, 328);
 			this.FormBorderStyle = FormBorderStyle.None;
 			this.Name = "Form1";
 			this.Text = "Form1";
