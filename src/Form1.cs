@@ -34,7 +34,7 @@ namespace MediaPlayer
 			}
 		}
 
-		private void Dispose()
+		private void DisposeComponents()
 		{
 			if (this.components != null)
 			{
@@ -113,7 +113,7 @@ namespace MediaPlayer
 			{
 				try
 				{
-					this.Dispose();
+					this.DisposeComponents();
 				}
 				finally
 				{
